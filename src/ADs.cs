@@ -169,9 +169,7 @@ public class ADs : MonoBehaviour
     
     public void ShowRewardedVideo()
     {
-        // Fails with a null reference if no rewarded video has been requested, since the field is
-        // set only by RequestRewardBasedVideo.
-        if (rewardBasedVideo.IsLoaded())
+        if (rewardBasedVideo != null && rewardBasedVideo.IsLoaded())
         {
             rewardBasedVideo.Show();
         }

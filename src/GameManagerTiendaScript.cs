@@ -1,4 +1,3 @@
-using Facebook.Unity;
 using HS;
 using System;
 using UnityEngine;

@@ -4,10 +4,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using System.Net.NetworkInformation;
-using Firebase.Messaging;
-using Facebook.Unity;
-using Firebase;
-using UnityEngine.Networking;
 
 #if UNITY_IPHONE
 #endif

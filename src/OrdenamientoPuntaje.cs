@@ -18,8 +18,8 @@ public class OrdenamientoPuntaje : MonoBehaviour {
             Nombres[i].text = Names[i];
 
             // vector, Names and Nombres must be at least as long as textPuntaje. Scores load from
-            // "numero1", "numero2"… but are saved under "S1", "S2"….
-            vector[i] = PlayerPrefs.GetInt("numero" + (i + 1));
+            // "S1", "S2"…, where Ordenamiento saves them.
+            vector[i] = PlayerPrefs.GetInt("S" + (i + 1));
         }
     }
 

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Lave2Script : MonoBehaviour {
+	public static bool VERDAD;
+}

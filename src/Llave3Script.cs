@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Llave3Script : MonoBehaviour {
+	public static bool VERDAD;
+}

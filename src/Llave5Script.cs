@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Llave5Script : MonoBehaviour {
+	public static bool VERDAD;
+}
