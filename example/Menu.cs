@@ -17,6 +17,7 @@ public static class Menu
 {
     static readonly List<MonoBehaviour> scripts = new List<MonoBehaviour>();
     static readonly Dictionary<object, string> mostrado = new Dictionary<object, string>();
+    const BindingFlags Propios = BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
 
     public static void Main(string[] args)
     {
@@ -34,26 +35,27 @@ public static class Menu
         LenguajeScript lenguaje = Agregar<LenguajeScript>();
         GameManagerHistoriaScript historia = Agregar<GameManagerHistoriaScript>();
         GameManagerTiendaScript tienda = Agregar<GameManagerTiendaScript>();
-        LoginUnity login = Agregar<LoginUnity>();
+        Agregar<LoginUnity>();
         Agregar<GameManagerImgMsjWifi>();
         Agregar<GameSenseiManager>();
 
-        // One scene object for what the scripts reference under different names.
+        // One scene object for what the scripts reference under the selection menu's names, or under other names.
         Host.Rellenar(seleccion);
-        lenguaje.CANVAS = historia.canvas = tienda.Canvas = login.Canvas = seleccion.Canvas;
-        login.Canvaslogin = seleccion.Canvaslogin;
+        foreach (MonoBehaviour s in scripts.Where(s => s != seleccion))
+        {
+            foreach (FieldInfo f in s.GetType().GetFields(Propios))
+            {
+                FieldInfo igual = typeof(GameSeleccionJuegoScript).GetField(f.Name, Propios);
+                if (igual != null && igual.FieldType == f.FieldType)
+                {
+                    f.SetValue(s, igual.GetValue(seleccion));
+                }
+            }
+        }
+        lenguaje.CANVAS = historia.canvas = seleccion.Canvas;
         lenguaje.CANVASTIENDA = tienda.CanvasTIENDA = new GameObject("CANVASTIENDA");
         lenguaje.CanvasHistoria = historia.CanvasHistoria = new GameObject("CanvasHistoria");
-        lenguaje.imgcargando = seleccion.imgcargando;
-        lenguaje.BTNPLAY = seleccion.BTNPLAY;
-        lenguaje.BTNHISTORIA = seleccion.BTNHISTORIA;
-        lenguaje.BTNCARGARPARTIDA = seleccion.BTNCARGARPARTIDA;
         lenguaje.BTNTIEN = seleccion.BTNMITIENDA;
-        lenguaje.BTN1 = seleccion.BTN1;
-        lenguaje.BTN2 = seleccion.BTN2;
-        lenguaje.BTN3 = seleccion.BTN3;
-        lenguaje.BTN4 = seleccion.BTN4;
-        lenguaje.BTNTUTO = seleccion.BTNTUTO;
         lenguaje.txtTEXTODEMO = seleccion.TEXTODEMO;
         lenguaje.BTS_L = seleccion.BTS;
         scripts.ForEach(s => Host.Rellenar(s));
@@ -94,7 +96,7 @@ public static class Menu
     {
         foreach (MonoBehaviour s in scripts)
         {
-            foreach (FieldInfo f in s.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+            foreach (FieldInfo f in s.GetType().GetFields(Propios))
             {
                 object valor = f.GetValue(s);
                 object[] valores = valor is Array a ? a.Cast<object>().ToArray() : new[] { valor };

@@ -24,7 +24,6 @@ public class Servidor
     public string Url;
     readonly string version;
     readonly object cerrojo = new object();
-    static readonly string[] acciones = { "cargar", "datos", "monedas", "torneo" };
 
     public Servidor(string archivoCuentas, string version)
     {
@@ -52,7 +51,6 @@ public class Servidor
 
     async Task<IResult> Atender(HttpRequest r, string accion)
     {
-        if (accion != "login" && !acciones.Contains(accion)) return Results.NotFound();
         if (!r.HasFormContentType) return Results.Text("denegado", statusCode: 403);
         IFormCollection f = await r.ReadFormAsync();
         IResult denegado = Results.Text("denegado", statusCode: 403);
