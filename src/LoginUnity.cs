@@ -60,6 +60,8 @@ public class LoginUnity : MonoBehaviour {
 			ValidadorDelPanelDeNuevaV = 1;
 		}
 		ConfiguracionScript.UsuLogin = txtUsuario.text;
+		// A guest's frames turned the connection watch off; a signed-in player has it again.
+		GameManagerImgMsjWifi.CuandoEntroEnOmitir = true;
 		DataManager.instance.CargaDeTodito();
 		Canvas.SetActive(true);
 		Canvaslogin.SetActive(false);
