@@ -127,7 +127,7 @@ public class MenuTests : Escena
         h.AsignamentAvatar(3);
         Frames(1);
         Assert.Equal(5, h.contador);
-        Assert.StartsWith("Seyko; vou", h.texto.text);
+        Assert.Contains("vou compartilhar", h.texto.text);
         Assert.Same(h.Avatar[3], h.avatar.sprite);
         h.BTNCreditos();
         Ver(false, h.CanvasSeleccion);
