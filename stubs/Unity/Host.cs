@@ -114,7 +114,7 @@ namespace UnityEngine
                     i.hora += i.repetir;
                     invocaciones.Add(i);
                 }
-                Proteger(() => i.dueño.GetType().GetMethod(i.metodo, Metodos).Invoke(i.dueño, BindingFlags.DoNotWrapExceptions, null, null, null));
+                Proteger(() => i.dueño.Llamar(i.metodo));
             }
             foreach (Rutina r in rutinas.ToArray())
             {
