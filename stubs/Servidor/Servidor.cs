@@ -51,9 +51,9 @@ public class Servidor
 
     async Task<IResult> Atender(HttpRequest r, string accion)
     {
-        if (!r.HasFormContentType) return Results.Text("denegado", statusCode: 403);
-        IFormCollection f = await r.ReadFormAsync();
         IResult denegado = Results.Text("denegado", statusCode: 403);
+        if (!r.HasFormContentType) return denegado;
+        IFormCollection f = await r.ReadFormAsync();
         lock (cerrojo)
         {
             if (accion == "login")
