@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// The player's ninja (tag "Player"). The on-screen buttons hold a direction, Update moves it that
-/// way, and a death puts it back where it started.
+/// way, and a death puts it back where it started at the end of its next Update, after whatever its
+/// caller still does to it.
 /// </summary>
 public class NinjaMovementScript : MonoBehaviour {
 	public static bool NinjaStatico;
@@ -10,6 +11,7 @@ public class NinjaMovementScript : MonoBehaviour {
 	private bool Btn_Left_bool;
 	private bool Btn_Right_bool;
 	private Vector3 PosicionInicial;
+	private bool Muerto;
 
 	void Awake () {
 		PosicionInicial = transform.position;
@@ -21,6 +23,10 @@ public class NinjaMovementScript : MonoBehaviour {
 		}
 		if (Btn_Left_bool) {
 			transform.Translate(new Vector2(-speed * Time.deltaTime, 0));
+		}
+		if (Muerto) {
+			Muerto = false;
+			transform.position = PosicionInicial;
 		}
 	}
 
@@ -41,6 +47,6 @@ public class NinjaMovementScript : MonoBehaviour {
 	}
 
 	public void NinjaDies () {
-		transform.position = PosicionInicial;
+		Muerto = true;
 	}
 }

@@ -213,6 +213,7 @@ public class NivelTests : Escena
         CrossPlatformInputManager.SetAxis("Horizontal", 0);
         Assert.True(n.transform.position.x < 1f);
         n.NinjaDies();
+        Frames(1);
         Assert.Equal(V(1, 1), n.transform.position);
     }
 
@@ -220,21 +221,16 @@ public class NivelTests : Escena
     public void LimitesFrenanEnElBordeYMatan()
     {
         Crear<BoxCollider2D>("Limites", b => b.size = new Vector2(10, 10));
+        // As in the game, PlayerBounds sits on the ninja.
         NinjaMovementScript n = Ninja();
-        PlayerBounds p = Crear<PlayerBounds>(preparar: x =>
-        {
-            x.gameObject.AddComponent<BoxCollider2D>();
-            x.Derecha = PlayerBounds.BoundsBehavior.Choque;
-            x.Isquierda = PlayerBounds.BoundsBehavior.Muera;
-        });
-        n.transform.position = V(2, 2);
-        p.transform.position = V(7, 1);
-        Frames(1);
-        Assert.Equal(V(4.5f, 1), p.transform.position);
-        Assert.Equal(V(2, 2), n.transform.position);
-        p.transform.position = V(-7, 1);
-        Frames(1);
-        Assert.Equal(V(-4.5f, 1), p.transform.position);
+        PlayerBounds p = n.gameObject.AddComponent<PlayerBounds>();
+        p.Derecha = PlayerBounds.BoundsBehavior.Choque;
+        p.Isquierda = PlayerBounds.BoundsBehavior.Muera;
+        n.transform.position = V(7, 1);
+        Frames(2);
+        Assert.Equal(V(4.5f, 1), n.transform.position);
+        n.transform.position = V(-7, 1);
+        Frames(2);
         Assert.Equal(V(1, 1), n.transform.position);
     }
 
@@ -261,6 +257,7 @@ public class NivelTests : Escena
         Toca(k, n);
         Assert.Equal(2f, ConfiguracionScript.puntoscojidos);
         Assert.Equal("2", DataManager.instance.datos[6]);
+        Frames(1);
         Assert.Equal(V(1, 1), n.transform.position);
     }
 
@@ -291,6 +288,7 @@ public class NivelTests : Escena
         Toca(puya, n);
         Assert.Equal(1f, ConfiguracionScript.puntoscojidos);
         Assert.Equal("1", DataManager.instance.datos[6]);
+        Frames(1);
         Assert.Equal(V(1, 1), n.transform.position);
         Toca(puya, Col("PISO2"));
         Assert.True(puya == null);
@@ -328,6 +326,7 @@ public class NivelTests : Escena
         ConfiguracionScript.puntoscojidos = 2;
         Toca(luz, n);
         Assert.Equal(1f, ConfiguracionScript.puntoscojidos);
+        Frames(1);
         Assert.Equal(V(1, 1), n.transform.position);
 
         Enemy_FlyingA.desBARRERA = true;
@@ -435,6 +434,7 @@ public class NivelTests : Escena
         n.transform.position = V(5, 5);
         Toca(k, n);
         Assert.Equal(3f, ConfiguracionScript.puntoscojidos);
+        Frames(1);
         Assert.Equal(V(1, 1), n.transform.position);
 
         Host.Escenas("NinjaPlatformerScene");
