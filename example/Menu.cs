@@ -21,9 +21,8 @@ public static class Menu
 
     public static void Main(string[] args)
     {
-        // The server's address is a setting; the connection check asks the same server of this machine.
+        // The server's address is the selection menu's setting Ruta; the connection check asks the same server of this machine.
         string servidor = args.Length > 0 ? args[0] : "http://127.0.0.1:8080/";
-        LoginUnity.Ruta = servidor;
         HttpClient.DefaultProxy = new WebProxy(servidor, true);
         Host.Escenas("PORTADANINJA");
         new GameObject("BTS") { tag = "BTS" }.AddComponent<AudioSource>();
@@ -32,6 +31,7 @@ public static class Menu
         Agregar<IOSNative>();
         Agregar<ADs>();
         GameSeleccionJuegoScript seleccion = Agregar<GameSeleccionJuegoScript>();
+        seleccion.Ruta = servidor;
         LenguajeScript lenguaje = Agregar<LenguajeScript>();
         GameManagerHistoriaScript historia = Agregar<GameManagerHistoriaScript>();
         GameManagerTiendaScript tienda = Agregar<GameManagerTiendaScript>();

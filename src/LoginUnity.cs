@@ -12,9 +12,10 @@ public class LoginUnity : MonoBehaviour {
 	public static int idUsuario;
 	public static int ValidadorDelPanelDeNuevaV;
 	/// <summary>
-	/// The game's server; every request of the game goes here.
+	/// The game's server, the selection menu's Ruta taken at login; the requests that follow it, in
+	/// later scenes too, go there.
 	/// </summary>
-	public static string Ruta = "http://127.0.0.1:8080/";
+	public static string Ruta;
 
 	public InputField txtUsuario, txtContraseña;
 	public Text txtMensaje;
@@ -44,6 +45,7 @@ public class LoginUnity : MonoBehaviour {
 		WWWForm form = new WWWForm();
 		form.AddField("usuario", txtUsuario.text);
 		form.AddField("clave", txtContraseña.text);
+		Ruta = FindObjectOfType<GameSeleccionJuegoScript>().Ruta;
 		WWW www = new WWW(Ruta + "login", form);
 		yield return www;
 		// The server refuses a wrong user or password with 403; any other error means it was not reached.

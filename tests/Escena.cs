@@ -38,12 +38,12 @@ public abstract class Escena : IDisposable
         app?.StopAsync().Wait();
     }
 
-    /// <summary>Starts the server stand-in on a free port and points the game at it.</summary>
-    protected void IniciarServidor(string version = "1.0")
+    /// <summary>Starts the server stand-in on a free port; the selection menu, whose play button starts the login, points the game at it.</summary>
+    protected GameSeleccionJuegoScript IniciarServidor(string version = "1.0")
     {
         servidor = new Servidor(Path.Combine(AppContext.BaseDirectory, "cuentas.txt"), version);
         app = servidor.Iniciar(0);
-        LoginUnity.Ruta = servidor.Url;
+        return Crear<GameSeleccionJuegoScript>(preparar: s => s.Ruta = servidor.Url);
     }
 
     /// <summary>An object with the component, its Inspector references given fresh objects, then activated (Awake, OnEnable).</summary>

@@ -19,12 +19,12 @@ public class LoginTests : Escena
 
     void Entrar()
     {
-        IniciarServidor();
+        GameSeleccionJuegoScript seleccion = IniciarServidor();
         Crear<DataManager>();
         LoginUnity login = Crear<LoginUnity>();
         login.txtUsuario.text = "kenji";
         login.txtContraseña.text = "sensei";
-        login.BtnLogin();
+        seleccion.InitGamePlay();
         Esperar(() => GameManagerTiendaScript.DINERO >= 0);
     }
 
@@ -37,10 +37,9 @@ public class LoginTests : Escena
     [Fact]
     public void LoginConCuentaCargaRegistroYMuestraMenu()
     {
-        IniciarServidor();
+        GameSeleccionJuegoScript seleccion = IniciarServidor();
         Crear<DataManager>();
         LenguajeScript menu = Crear<LenguajeScript>();
-        GameSeleccionJuegoScript seleccion = Crear<GameSeleccionJuegoScript>();
         LoginUnity login = Crear<LoginUnity>(preparar: l => { l.Canvas = seleccion.Canvas; l.Canvaslogin = seleccion.Canvaslogin; });
         seleccion.Canvas.SetActive(false);
         Frames(1);
@@ -61,10 +60,9 @@ public class LoginTests : Escena
     [Fact]
     public void LoginSinUsuarioClaveOConexionOConClaveMalaOSinServidorDaSuMensaje()
     {
-        IniciarServidor();
+        GameSeleccionJuegoScript seleccion = IniciarServidor();
         Crear<DataManager>();
         Crear<LenguajeScript>();
-        GameSeleccionJuegoScript seleccion = Crear<GameSeleccionJuegoScript>();
         LoginUnity login = Crear<LoginUnity>();
         Frames(1);
         seleccion.InitGamePlay();
@@ -79,7 +77,7 @@ public class LoginTests : Escena
         GameManagerImgMsjWifi.conectado = true;
         seleccion.InitGamePlay();
         Esperar(() => login.txtMensaje.text == LenguajeScript.TXTERRONEOS);
-        LoginUnity.Ruta = "http://127.0.0.1:1/";
+        seleccion.Ruta = "http://127.0.0.1:1/";
         seleccion.InitGamePlay();
         Esperar(() => login.txtMensaje.text == LenguajeScript.txtImposibleConectarse);
         Assert.Null(LoginUnity.Session);
@@ -216,8 +214,10 @@ public class LoginTests : Escena
     [Fact]
     public void MetaAbrePanelParaUnSegundoDespuesYEnTorneoEnviaTiempoYDistancia()
     {
-        Host.Escenas("TorneoScene");
+        // The run ends in a later scene than the login's.
         Entrar();
+        SceneManager.LoadScene("TorneoScene");
+        Frames(1);
         Crear<Torneo>();
         Crear<ManagerDmo>();
         Crear<MetrosScript>();

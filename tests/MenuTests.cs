@@ -35,16 +35,17 @@ public class MenuTests : Escena
         return log;
     }
 
-    void Entrar(string usuario, string clave, Action login = null, string version = "1.0")
+    GameSeleccionJuegoScript Entrar(string usuario, string clave, string version = "1.0")
     {
-        IniciarServidor(version);
+        var s = IniciarServidor(version);
         Crear<DataManager>();
         var l = Crear<LoginUnity>();
         l.txtUsuario.text = usuario;
         l.txtContraseña.text = clave;
         T.DINERO = -1;
-        (login ?? l.BtnLogin)();
+        s.InitGamePlay();
         Esperar(() => T.DINERO >= 0);
+        return s;
     }
 
     // Blanks the menu Texts and static strings; the flag must fill them all.
@@ -223,10 +224,9 @@ public class MenuTests : Escena
     [Fact]
     public void SeleccionEntraAvisaVersionYCargaPartida()
     {
-        var s = Crear<GameSeleccionJuegoScript>();
+        var s = Entrar("kenji", "sensei", "2.0");
         s.panelVersion.SetActive(false);
         s.BtnCargarPartida.interactable = false;
-        Entrar("kenji", "sensei", s.InitGamePlay, "2.0");
         Frames(1);
         Ver(true, s.panelVersion, s.BtnCargarPartida);
         DataManager.instance.datos[5] = "0";
