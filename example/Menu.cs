@@ -25,6 +25,32 @@ public static class Menu
         string servidor = args.Length > 0 ? args[0] : "http://127.0.0.1:8080/";
         HttpClient.DefaultProxy = new WebProxy(servidor, true);
         Host.Escenas("PORTADANINJA");
+        GameSeleccionJuegoScript seleccion = Construir(servidor);
+
+        for (string linea = ""; linea != null; linea = Host.cerrado ? null : Console.ReadLine())
+        {
+            if (linea.Trim() != "")
+            {
+                Ejecutar(linea.Trim());
+            }
+            for (int i = 0; i < 50; i++)
+            {
+                Host.Frame();
+                // When the game loads PORTADANINJA, the engine builds that scene again.
+                if (seleccion == null && SceneManager.GetActiveScene().name == "PORTADANINJA")
+                {
+                    seleccion = Construir(servidor);
+                }
+                Thread.Sleep(20);
+            }
+            Mostrar();
+        }
+    }
+
+    // Builds the scene's objects. The kept ones (DontDestroyOnLoad) stay; the scene's new copy of one destroys itself.
+    static GameSeleccionJuegoScript Construir(string servidor)
+    {
+        scripts.RemoveAll(s => s == null);
         new GameObject("BTS") { tag = "BTS" }.AddComponent<AudioSource>();
 
         Agregar<DataManager>();
@@ -67,20 +93,8 @@ public static class Menu
                 || g == seleccion.BTNCARGARPARTIDA || g == seleccion.BTNMITIENDA);
         }
         scripts.ForEach(s => s.gameObject.SetActive(true));
-
-        for (string linea = ""; linea != null; linea = Console.ReadLine())
-        {
-            if (linea.Trim() != "")
-            {
-                Ejecutar(linea.Trim());
-            }
-            for (int i = 0; i < 50; i++)
-            {
-                Host.Frame();
-                Thread.Sleep(20);
-            }
-            Mostrar();
-        }
+        scripts.RemoveAll(s => s == null);
+        return seleccion;
     }
 
     static T Agregar<T>() where T : MonoBehaviour
@@ -114,7 +128,8 @@ public static class Menu
         string[] orden = partes[0].Trim().Split(new[] { ' ' }, 2);
         string[] nombre = orden[0].Split('.');
         MonoBehaviour script = scripts.FirstOrDefault(s => s.GetType().Name == nombre[0]);
-        if (script == null || nombre.Length != 2)
+        MethodInfo metodo = script == null || nombre.Length != 2 ? null : script.GetType().GetMethod(nombre[1]);
+        if (script == null || nombre.Length != 2 || (partes.Length == 1 && metodo == null))
         {
             Console.WriteLine("? Script.Method [argument] or Script.field = text");
             return;
@@ -126,12 +141,18 @@ public static class Menu
             else if (campo is Text texto) texto.text = partes[1].Trim();
             return;
         }
-        MethodInfo metodo = script.GetType().GetMethod(nombre[1]);
-        ParameterInfo[] parametros = metodo?.GetParameters() ?? new ParameterInfo[0];
-        object[] argumentos = parametros.Select(p => p.ParameterType == typeof(GameObject)
-            ? new GameObject(orden.Length > 1 ? orden[1] : p.Name)
-            : Convert.ChangeType(orden.Length > 1 ? orden[1] : "0", p.ParameterType)).ToArray();
-        metodo?.Invoke(script, argumentos);
+        // As in the engine, an exception in a script is logged and the game goes on.
+        try
+        {
+            object[] argumentos = metodo.GetParameters().Select(p => p.ParameterType == typeof(GameObject)
+                ? new GameObject(orden.Length > 1 ? orden[1] : p.Name)
+                : Convert.ChangeType(orden.Length > 1 ? orden[1] : "0", p.ParameterType)).ToArray();
+            metodo.Invoke(script, BindingFlags.DoNotWrapExceptions, null, argumentos, null);
+        }
+        catch (Exception e)
+        {
+            Debug.LogError(e);
+        }
     }
 
     static void Mostrar()
