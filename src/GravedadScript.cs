@@ -29,7 +29,7 @@ public class GravedadScript : MonoBehaviour
 			{
 				base.transform.Translate(new Vector2(Time.deltaTime, 0f));
 			}
-			else if (base.transform.position.y <= this.posOriginal.y)
+			else if (base.transform.position.x > this.posOriginal.x)
 			{
 				base.transform.Translate(new Vector2(-Time.deltaTime, 0f));
 			}

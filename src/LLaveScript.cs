@@ -24,9 +24,9 @@ public class LLaveScript : MonoBehaviour
 	private void Update()
 	{
 		// These are found again every frame, so the trigger acts on whatever tagged objects
-		// currently exist.
-		this.GamePasillo = GameObject.FindGameObjectWithTag("GamePasillos");
-		this.llavesitaparti = GameObject.FindGameObjectWithTag("llaveparticle");
+		// currently exist. A hidden object is not found, so the last one found is kept.
+		this.GamePasillo = GameObject.FindGameObjectWithTag("GamePasillos") ?? this.GamePasillo;
+		this.llavesitaparti = GameObject.FindGameObjectWithTag("llaveparticle") ?? this.llavesitaparti;
 		this.SND = GameObject.FindGameObjectWithTag("SND");
 		this.SonidoLLave = this.SND.GetComponent<AudioSource>();
 	}

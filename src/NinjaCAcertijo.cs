@@ -57,6 +57,7 @@ public class NinjaCAcertijo : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D col) {
 		if (col.CompareTag("Wall")){
 			quieto=true;
+			movement=Vector2.zero;
 		}else{
 			quieto=false;
 		}

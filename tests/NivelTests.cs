@@ -135,6 +135,9 @@ public class NivelTests : Escena
         Assert.True(n.transform.position.x > 0);
         Assert.Equal(0f, n.transform.position.y);
         Toca(n, Col("Wall"));
+        Vector3 p = n.transform.position;
+        Frames(2);
+        Assert.Equal(p, n.transform.position);
         Host.PulsarTecla(KeyCode.UpArrow);
         float x = n.transform.position.x;
         Frames(3);
@@ -366,6 +369,8 @@ public class NivelTests : Escena
         Frames(1, 1f);
         GravedadScript.Platafor = true;
         Assert.Equal(0.5f, g.transform.position.x);
+        Frames(3, 0.5f);
+        Assert.Equal(0f, g.transform.position.x);
     }
 
     [Fact]
@@ -402,6 +407,8 @@ public class NivelTests : Escena
         Toca(llave, ninja);
         Assert.False(pasillo.activeSelf || particula.activeSelf);
         Assert.True(sonido.isPlaying);
+        Frames(1);
+        Toca(llave, ninja);
     }
 
     [Fact]
