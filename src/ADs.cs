@@ -69,10 +69,10 @@ public class ADs : MonoBehaviour
     public void RequestBanner()
     {
         string adUnitId = string.Empty;
-        adUnitId = adUnitIdAndroidBanner;
+        adUnitId = Application.platform == RuntimePlatform.IPhonePlayer ? adUnitIdIosBanner : adUnitIdAndroidBanner;
         
-        // Each call builds a new banner at the top of the screen and reassigns the field, so
-        // retries replace the reference rather than reuse it.
+        // Each call builds a new banner at the top of the screen and reassigns the field; a retry
+        // destroys the failed one first.
         bannerView = new BannerView(adUnitId, AdSize.SmartBanner, AdPosition.Top);
 
         // Create an empty ad request.
@@ -121,7 +121,7 @@ public class ADs : MonoBehaviour
     public void RequestRewardBasedVideo()
     {
         string adUnitId = "AD_UNIT_HERE";
-        adUnitId = adUnitAndroidRewarded;
+        adUnitId = Application.platform == RuntimePlatform.IPhonePlayer ? adUnitIosRewarded : adUnitAndroidRewarded;
 
 
 
@@ -138,7 +138,7 @@ public class ADs : MonoBehaviour
     public void RequestInterstitial()
     {
         // Initialize an InterstitialAd.
-        interstitial = new InterstitialAd(adUnitIdAndroidInterstitial);
+        interstitial = new InterstitialAd(Application.platform == RuntimePlatform.IPhonePlayer ? adUnitIdIosInterstitial : adUnitIdAndroidInterstitial);
        
 
         // Called when the ad is opened.
@@ -154,14 +154,15 @@ public class ADs : MonoBehaviour
 
     public void ShowInterstitial()
     {
-        // When nothing is loaded, the call only starts a new load; the ad is not shown until a
-        // later call.
+        // When nothing is loaded, the call only replaces the pending ad with a new load; the ad is
+        // not shown until a later call.
         if (interstitial.IsLoaded())
         {
             interstitial.Show();
         }
         else
         {
+            interstitial.Destroy();
             RequestInterstitial();
         }  
     }
@@ -183,16 +184,16 @@ public class ADs : MonoBehaviour
     #region Ad callback handlers
 
     /// <summary>
-    /// The interstitial is destroyed as soon as it opens; closing then loads a fresh one, keeping
-    /// one pending interstitial ready.
+    /// The interstitial is destroyed once it closes, and a fresh one is loaded, keeping one pending
+    /// interstitial ready.
     /// </summary>
     private void HandleOnAdOpened(object sender, EventArgs args)
     {
-        interstitial.Destroy();
     }
 
     private void HandleOnAdClosed(object sender, EventArgs args)
     {
+        interstitial.Destroy();
         RequestInterstitial();
     }
 
@@ -237,6 +238,7 @@ public class ADs : MonoBehaviour
     private IEnumerator IEOnFailedToLoad()
     {
         yield return new WaitForSeconds(30f);
+        bannerView.Destroy();
         RequestBanner();
     }
 

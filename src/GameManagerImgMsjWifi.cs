@@ -99,6 +99,7 @@ public class GameManagerImgMsjWifi : MonoBehaviour {
 		{
 			conectado = false;                        
 		}
+		www.Dispose();
 	}
 	void Update () {
 		if (PlayerPrefs.GetInt("leng")==0) {	

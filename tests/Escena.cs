@@ -23,6 +23,7 @@ public abstract class Escena : IDisposable
         Host.Limpiar();
         Host.Escenas("PORTADANINJA");
         HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:1", true);
+        Application.platform = RuntimePlatform.Android;
         LoginUnity.Session = null;
         LoginUnity.idUsuario = 0;
         LoginUnity.rolUsuario = string.Empty;

@@ -196,6 +196,22 @@ public class LoginTests : Escena
     }
 
     [Fact]
+    public void EnIPhoneLosAnunciosUsanSusIds()
+    {
+        Crear<IOSNative>();
+        Application.platform = RuntimePlatform.IPhonePlayer;
+        ADs ads = Crear<ADs>(preparar: a => { a.adUnitIdIosBanner = "b"; a.adUnitIdIosInterstitial = "i"; a.adUnitIosRewarded = "r"; });
+        Frames(1);
+        Assert.True(ads.bannerView.visible);
+        Assert.True(((InterstitialAd)typeof(ADs).GetField("interstitial", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ads)).IsLoaded());
+        Application.logMessageReceived += Anotar;
+        ads.RequestRewardBasedVideo();
+        ads.ShowRewardedVideo();
+        Application.logMessageReceived -= Anotar;
+        Assert.Contains("Alert: Type: coins Amount: 1", log);
+    }
+
+    [Fact]
     public void VideoSinCargarDaAlertaNoVideo()
     {
         Crear<IOSNative>();

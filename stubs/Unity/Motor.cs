@@ -26,6 +26,8 @@ namespace UnityEngine
 
     public enum LogType { Error, Log }
 
+    public enum RuntimePlatform { Android, IPhonePlayer }
+
     public static class Input
     {
         public static bool GetKeyDown(KeyCode tecla) => Host.teclas.Contains(tecla);
@@ -88,6 +90,8 @@ namespace UnityEngine
     public static class Application
     {
         public static string version = "1.0";
+        /// <summary>The phone the game runs on; the host sets it.</summary>
+        public static RuntimePlatform platform = RuntimePlatform.Android;
         public static event LogCallback logMessageReceived;
 
         public static SystemLanguage systemLanguage => CultureInfo.CurrentUICulture.TwoLetterISOLanguageName switch
@@ -128,13 +132,14 @@ namespace UnityEngine
     }
 
     /// <summary>A real HTTP request: GET, or POST with a form. error is set on a failed connection or an HTTP error status.</summary>
-    public class WWW
+    public class WWW : IDisposable
     {
         readonly Task peticion;
         public string text = "", error;
         public bool isDone => peticion.IsCompleted;
 
         public WWW(string url, WWWForm form = null) => peticion = Pedir(url, form);
+        public void Dispose() { } // The request holds nothing once it has ended.
 
         async Task Pedir(string url, WWWForm form)
         {
