@@ -236,9 +236,9 @@ public class LenguajeScript : MonoBehaviour {
 		Portugues [52] = "Você ainda não se cadastrou para este torneio?";
 		Portugues [53] = "Registrar";
 		Portugues [54] = "Cancelar";
-		Portugues [55] = "Registro Exitoso";
-		Portugues [56] = "Ya estas registrado en este torneo";
-		Portugues [57] = "Ha ocurrido un error durante el registro.";
+		Portugues [55] = "Registro bem-sucedido";
+		Portugues [56] = "Você já está registrado neste torneio";
+		Portugues [57] = "Ocorreu um erro durante o registro.";
 		Portugues [58] = "Não registrado para entrar neste torneio.";
 		Portugues [59] = "Estamos atualizando o conteúdo do jogo para uma maior satisfação.";
 		Portugues [60] = "Actualizar";
@@ -576,7 +576,7 @@ public class LenguajeScript : MonoBehaviour {
 			Debug.LogError ("Oops, no has iniciado sesión");
 			IOSNative.instance.ActivarToasIOS (HSClass.cambiarIdioma (string.Empty, new string[] {
 				"para disfrutar de todo nuestro contenido debe iniciar sesión.",
-				"Oops, No has iniciado sesión",
+				"Oops, você não iniciou sessão.",
 				"To enjoy all our content you must log in."
 			}));
 		}
