@@ -68,8 +68,7 @@ public class ADs : MonoBehaviour
 
     public void RequestBanner()
     {
-        string adUnitId = string.Empty;
-        adUnitId = Application.platform == RuntimePlatform.IPhonePlayer ? adUnitIdIosBanner : adUnitIdAndroidBanner;
+        string adUnitId = Application.platform == RuntimePlatform.IPhonePlayer ? adUnitIdIosBanner : adUnitIdAndroidBanner;
         
         // Each call builds a new banner at the top of the screen and reassigns the field; a retry
         // destroys the failed one first.
@@ -120,8 +119,7 @@ public class ADs : MonoBehaviour
 
     public void RequestRewardBasedVideo()
     {
-        string adUnitId = "AD_UNIT_HERE";
-        adUnitId = Application.platform == RuntimePlatform.IPhonePlayer ? adUnitIosRewarded : adUnitAndroidRewarded;
+        string adUnitId = Application.platform == RuntimePlatform.IPhonePlayer ? adUnitIosRewarded : adUnitAndroidRewarded;
 
 
 
@@ -220,8 +218,6 @@ public class ADs : MonoBehaviour
 
     private void HandleRewardBasedVideoRewarded(object sender, Reward args)
     {
-        string type = args.Type;
-        double amount = args.Amount;
         IOSNative.instance.ActivarAlertIOS("Type: " + args.Type + " Amount: " + args.Amount);
     }
 
