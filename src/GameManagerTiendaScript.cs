@@ -67,12 +67,10 @@ public class GameManagerTiendaScript : MonoBehaviour
     }
     public void Ayuda()
     {
-        string m = "";
-        m = "Puedes acumular sabidurías dentro del juego, y así poder sumarlas a tus merlines para comprar lo que desees.";
+        string m = "Puedes acumular sabidurías dentro del juego, y así poder sumarlas a tus merlines para comprar lo que desees.";
         string m1 = "Você pode acumular sabedorias dentro do jogo, e assim somá-las aos seus merlines para comprar o que desejar.";
         string m2 = "You can accumulate wisdoms in the game, so we can add them to your merlines to buy what you want.";
-        string Traduccion = "";
-        Traduccion = HSClass.cambiarIdioma(Traduccion, new string[] { m, m1, m2 });
+        string Traduccion = HSClass.cambiarIdioma(string.Empty, new string[] { m, m1, m2 });
         IOSNative.instance.ActivarToasIOS(Traduccion);
     }
   
