@@ -16,13 +16,13 @@ public class PlayerBounds : MonoBehaviour {
     public BoundsBehavior Isquierda = BoundsBehavior.No_Haga_Nada;
     public BoundsBehavior Derecha = BoundsBehavior.No_Haga_Nada;
 
-    private BoxCollider2D Collider_Player;
+    private BoxCollider2D Collider_Limites;
     private BoxCollider2D _boxCollider;   // local reference to the player's box collider
 
     public void Start() {
         _boxCollider = GetComponent<BoxCollider2D>();
         // Needs an object tagged "Limites" with a BoxCollider2D when the scene starts.
-        Collider_Player = GameObject.FindGameObjectWithTag("Limites").GetComponent<BoxCollider2D>();
+        Collider_Limites = GameObject.FindGameObjectWithTag("Limites").GetComponent<BoxCollider2D>();
     }
 
     public void Update() {
@@ -34,27 +34,27 @@ public class PlayerBounds : MonoBehaviour {
         
         // Each side is checked on its own, so at a corner two behaviors can run in one frame.
         if( Arriba != BoundsBehavior.No_Haga_Nada )
-            if( transform.position.y + offset.y > Collider_Player.bounds.max.y ) {
+            if( transform.position.y + offset.y > Collider_Limites.bounds.max.y ) {
 
             ApplyBoundsBehavior( Arriba,
-                                new Vector2( transform.position.x, Collider_Player.bounds.max.y - offset.y ) );
+                                new Vector2( transform.position.x, Collider_Limites.bounds.max.y - offset.y ) );
         }
         
         if( Abajo != BoundsBehavior.No_Haga_Nada )
-        if( transform.position.y - offset.y < Collider_Player.bounds.min.y ) {
+        if( transform.position.y - offset.y < Collider_Limites.bounds.min.y ) {
             ApplyBoundsBehavior( Abajo,
-                                new Vector2( transform.position.x, Collider_Player.bounds.min.y + offset.y ) );
+                                new Vector2( transform.position.x, Collider_Limites.bounds.min.y + offset.y ) );
         }
  
         if( Derecha != BoundsBehavior.No_Haga_Nada )
-        if( transform.position.x + offset.x > Collider_Player.bounds.max.x ) {
+        if( transform.position.x + offset.x > Collider_Limites.bounds.max.x ) {
             ApplyBoundsBehavior( Derecha,
-                                new Vector2( Collider_Player.bounds.max.x - offset.x, transform.position.y ) );
+                                new Vector2( Collider_Limites.bounds.max.x - offset.x, transform.position.y ) );
         }
 
         if (Isquierda != BoundsBehavior.No_Haga_Nada)
-            if (transform.position.x - offset.x < Collider_Player.bounds.min.x ) {
-            ApplyBoundsBehavior( Isquierda, new Vector2( Collider_Player.bounds.min.x + offset.x, transform.position.y ) );
+            if (transform.position.x - offset.x < Collider_Limites.bounds.min.x ) {
+            ApplyBoundsBehavior( Isquierda, new Vector2( Collider_Limites.bounds.min.x + offset.x, transform.position.y ) );
         }
     }
  
