@@ -31,20 +31,20 @@ public class OrdenamientoPuntaje : MonoBehaviour {
     void Ordenamiento()
     {
         //De mayor a menor ordenamiento secuencial
-        int menor, aux;
+        int mayor, aux;
         // Selection sort, largest first: {3, 9, 5} becomes {9, 5, 3}.
         for (int i = 0; i < vector.Length; i++)
         {
-            menor = i;
+            mayor = i;
             for (int a = i + 1; a < vector.Length; a++)
             {
-                if (vector[a] > vector[menor])
-                    menor = a;
+                if (vector[a] > vector[mayor])
+                    mayor = a;
             }
             //aux guarda el valor temporal para el intercambio
             aux = vector[i];
-            vector[i] = vector[menor];
-            vector[menor] = aux;
+            vector[i] = vector[mayor];
+            vector[mayor] = aux;
         }
 
         for (int i = 0; i < textPuntaje.Length; i++)
